@@ -1,0 +1,142 @@
+using System;
+using System.Windows.Forms;
+
+namespace GenericManufacturingTest
+{
+    public partial class FormCalibrate : Form
+    {
+        private void finished()
+        {
+            IsCanceled = false;
+            Close();
+        }
+        private void cancel()
+        {
+            try
+            {
+                // Reading CLEar makes the instrument drop the calibration collected so far; any
+                // error is swallowed so a missing or disconnected analyzer never stops the form
+                // from closing.
+                var clear = Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.CLEar;
+            }
+            catch
+            {
+            }
+            // The flag is set before Close so a caller reading IsCanceled after the dialog returns
+            // sees the final value.
+            IsCanceled = true;
+            Close();
+        }
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch (tabControl.SelectedIndex)
+            {
+                case 0:
+                default:
+                    comboBoxPage1_CalKit.Focus();
+                    break;
+                case 1:
+                    buttonPage2_Next.Focus();
+                    break;
+            }
+        }
+        private void beginStep()
+        {
+            // INIT is the fallback when there is no list or the index has run past its end, so no
+            // standard case in the switch below matches.
+            calibrationStepEnum calibrationStep = calibrationStepEnum.INIT;
+            if ((calibrationStepList != null) && (calibrationStepIndex < calibrationStepList.Count))
+            {
+                calibrationStep = calibrationStepList[calibrationStepIndex];
+            }
+            // The step index is zero-based, so index 0 of a 9-step list shows "Step 1 of 9".
+            labelCalibrationStep.Text = string.Format("Step {0} of {1}", calibrationStepIndex + 1, calibrationStepList.Count);
+            // The final list entry is never shown as a standard to connect; it always becomes the
+            // Apply page, so a list of n entries has n-1 connection steps.
+            if (calibrationStepIndex >= calibrationStepList.Count - 1)
+            {
+                isLastStep = true;
+                pictureBoxCalibrationImage.BackgroundImage = GenericManufacturingTest.Properties.Resources.Done;
+                labelCalibrationInstructionLine1.Text = "";
+                labelCalibrationInstructionLine2.Text = "Click 'Apply' to complete the calibration.";
+                buttonPage2_Next.Text = "&Apply";
+                return;
+            }
+
+            if (calibrationStepIndex > 0)
+            {
+                buttonPage2_Back.Visible = false;
+            }
+            buttonPage2_Next.Text = "&Next >";
+            // The button text is set before this line so the instruction names the current label
+            // without its mnemonic ampersand, e.g. "&Next >" gives "Next >".
+            labelCalibrationInstructionLine2.Text = "Connect the Calibration Standard and Click '" + buttonPage2_Next.Text.Replace("&", "") + "'";
+
+            switch (calibrationStep)
+            {
+                case calibrationStepEnum.PORT_1_OPEN:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Open);
+                    labelCalibrationInstructionLine1.Text = "OPEN to Port 1";
+                    break;
+                case calibrationStepEnum.PORT_1_SHORT:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Short);
+                    labelCalibrationInstructionLine1.Text = "SHORT to Port 1";
+                    break;
+                case calibrationStepEnum.PORT_1_LOAD:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Load);
+                    labelCalibrationInstructionLine1.Text = "LOAD to Port 1";
+                    break;
+                case calibrationStepEnum.PORT_1_TO_2_THRU:
+                // Both thru kinds use the port 1 to port 2 photo and wording.
+                case calibrationStepEnum.FULL_2_PORT_THRU:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1to2_Thru);
+                    labelCalibrationInstructionLine1.Text = "THRU from Port 1 to Port 2";
+                    break;
+                case calibrationStepEnum.PORT_2_OPEN:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Open);
+                    labelCalibrationInstructionLine1.Text = "OPEN to Port 2";
+                    break;
+                case calibrationStepEnum.PORT_2_SHORT:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Short);
+                    labelCalibrationInstructionLine1.Text = "SHORT to Port 2";
+                    break;
+                case calibrationStepEnum.PORT_2_LOAD:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Load);
+                    labelCalibrationInstructionLine1.Text = "LOAD to Port 2";
+                    break;
+                case calibrationStepEnum.PORT_2_TO_1_THRU:
+                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2to1_Thru);
+                    labelCalibrationInstructionLine1.Text = "THRU from Port 2 to Port 1";
+                    break;
+                case calibrationStepEnum.SAVE:
+                    buttonPage2_Next.Text = "&Apply";
+                    pictureBoxCalibrationImage.BackgroundImage = GenericManufacturingTest.Properties.Resources.Info;
+                    labelCalibrationInstructionLine1.Text = "";
+                    // The ampersand is stripped again here because Next was relabelled Apply just
+                    // above.
+                    labelCalibrationInstructionLine2.Text = "Click '" + buttonPage2_Next.Text.Replace("&", "") + "' To Complete This Part of the Calibration";
+                    break;
+            }
+        }
+        private void setAcquireSubclass(int portNumber)
+        {
+            // Only S2 and S4 family analyzers get a subclass; for any other family the setting is
+            // left unchanged.
+            if ((Program.vna.family == CopperMountainTech.VnaFamilyEnum.S2) || (Program.vna.family == CopperMountainTech.VnaFamilyEnum.S4))
+            {
+                // Any port number other than 2 uses the port 1 connector sex.
+                var connectorSex = portNumber == 2 ? WorkOrder.DeviceSpecification.Port2ConnectorSex : WorkOrder.DeviceSpecification.Port1ConnectorSex;
+                // Female connectors select subclass 1, and every other sex, including an unset
+                // value, selects subclass 2.
+                if (connectorSex == CopperMountainTech.DeviceSpecification.ConnectorSexEnum.Female)
+                {
+                    Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.ACQuire.SUBClass = 1;
+                }
+                else
+                {
+                    Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.ACQuire.SUBClass = 2;
+                }
+            }
+        }
+    }
+}

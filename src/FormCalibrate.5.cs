@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+using Symphony.Conversion;
+using Symphony.Core;
+using Symphony.Instruments;
+
+namespace GenericManufacturingTest
+{
+    public partial class FormCalibrate : Form
+    {
+        #region Private
+        /// <summary>
+        /// Calibration steps in the order the operator is walked through them, from INIT to SAVE.
+        /// </summary>
+        private enum calibrationStepEnum
+        {
+            /// <summary>
+            /// Explicit values fix each step's number, so reordering members keeps existing numbers
+            /// stable.
+            /// </summary>
+            INIT = 0,
+            PORT_1_OPEN = 1,
+            PORT_1_SHORT = 2,
+            PORT_1_LOAD = 3,
+            PORT_1_TO_2_THRU = 4,
+            PORT_2_OPEN = 5,
+            PORT_2_SHORT = 6,
+            PORT_2_LOAD = 7,
+            PORT_2_TO_1_THRU = 8,
+            FULL_2_PORT_THRU = 9,
+            SAVE = 10
+        }
+        #endregion
+    }
+}
