@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace GenericManufacturingTest
@@ -26,6 +29,76 @@ namespace GenericManufacturingTest
             // sees the final value.
             IsCanceled = true;
             Close();
+        }
+        private void buttonPage1_Next_Click(object sender, EventArgs e)
+        {
+            // With no kit chosen (an empty list) the operator stays on this page.
+            calibrationKitItem calibrationKit = comboBoxPage1_CalKit.SelectedItem as calibrationKitItem;
+            if (calibrationKit == null)
+            {
+                return;
+            }
+            selectedCalibrationKit = calibrationKit;
+            try
+            {
+                Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.CKIT.SELect = selectedCalibrationKit.Index;
+            }
+            catch (COMException exc)
+            {
+                ShowMessageBoxForComException(exc);
+                cancel();
+                return;
+            }
+            tabControl.SelectedIndex = page2Index;
+            beginStep();
+        }
+        private void buttonPage2_Next_Click(object sender, EventArgs e)
+        {
+            completeStep();
+            // completeStep closes the form through finished() or cancel(); a closed form moves on
+            // no further (a modal one is hidden or has its DialogResult set, a modeless one is
+            // disposed).
+            if (!IsDisposed && Visible && DialogResult == DialogResult.None)
+            {
+                calibrationStepIndex++;
+                beginStep();
+            }
+        }
+        private void buttonPage2_Back_Click(object sender, EventArgs e)
+        {
+            tabControl.SelectedIndex = page1Index;
+        }
+        private void buttonPage1_Cancel_Click(object sender, EventArgs e)
+        {
+            cancel();
+        }
+        private void buttonPage2_Cancel_Click(object sender, EventArgs e)
+        {
+            cancel();
+        }
+        /// <summary>
+        /// Shows the step's photo from the calibration photos directory. The file is read into
+        /// memory so it is not locked while shown; no name, no file or an unreadable one shows the
+        /// placeholder instead.
+        /// </summary>
+        private void loadCalibrationmageFromFilename(string name)
+        {
+            pictureBoxCalibrationImage.BackgroundImage = GenericManufacturingTest.Properties.Resources.Info;
+            try
+            {
+                string path = Path.Combine(GenericManufacturingTest.Properties.Settings.Default.calibrationPhotosDirectoryPath, name + calibrationImageFileTypeJpg);
+                if (!string.IsNullOrEmpty(name) && File.Exists(path))
+                {
+                    pictureBoxCalibrationImage.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                }
+            }
+            catch (Exception exc) when (exc is ArgumentException || exc is IOException || exc is UnauthorizedAccessException)
+            {
+            }
+        }
+        private void ShowMessageBoxForComException(COMException e)
+        {
+            MessageBox.Show(Program.vna.GetUserMessageForComException(e), Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -122,13 +195,13 @@ namespace GenericManufacturingTest
         {
             // Only S2 and S4 family analyzers get a subclass; for any other family the setting is
             // left unchanged.
-            if ((Program.vna.family == CopperMountainTech.VnaFamilyEnum.S2) || (Program.vna.family == CopperMountainTech.VnaFamilyEnum.S4))
+            if ((Program.vna.family == BrateLor.VnaFamilyEnum.S2) || (Program.vna.family == BrateLor.VnaFamilyEnum.S4))
             {
                 // Any port number other than 2 uses the port 1 connector sex.
                 var connectorSex = portNumber == 2 ? WorkOrder.DeviceSpecification.Port2ConnectorSex : WorkOrder.DeviceSpecification.Port1ConnectorSex;
                 // Female connectors select subclass 1, and every other sex, including an unset
                 // value, selects subclass 2.
-                if (connectorSex == CopperMountainTech.DeviceSpecification.ConnectorSexEnum.Female)
+                if (connectorSex == BrateLor.DeviceSpecification.ConnectorSexEnum.Female)
                 {
                     Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.ACQuire.SUBClass = 1;
                 }

@@ -1,10 +1,6 @@
-using System;
-using System.Linq;
-using System.IO.Ports;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Resources;
-using IxveLorTech;
+using BrateLor;
 
 namespace GenericManufacturingTest
 {

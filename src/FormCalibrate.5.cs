@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Symphony.Conversion;
-using Symphony.Core;
-using Symphony.Instruments;
 
 namespace GenericManufacturingTest
 {
@@ -28,6 +25,19 @@ namespace GenericManufacturingTest
             PORT_2_TO_1_THRU = 8,
             FULL_2_PORT_THRU = 9,
             SAVE = 10
+        }
+        /// <summary>
+        /// An installed calibration kit: its slot number on the analyser and its label, which the
+        /// kit combo box shows.
+        /// </summary>
+        private class calibrationKitItem
+        {
+            public int Index { get; set; }
+            public string Label { get; set; }
+            public override string ToString()
+            {
+                return Label;
+            }
         }
         #endregion
     }

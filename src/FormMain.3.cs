@@ -112,7 +112,7 @@ namespace GenericManufacturingTest
                 }
                 // With no calibration required the calibrated flag is set here, so the part can be
                 // tested without a calibration step.
-                if (deviceSpecification.CalibrationType == BrateLor.CalibrationTypeEnum.None)
+                if (deviceSpecification.CalibrationType == BrateLor.DeviceSpecification.CalibrationTypesEnum.NONE)
                 {
                     // If no calibration is required, set the calibrated flag.
                     testStatusSetFlag(TestStatusEnum.VNA_CALIBRATED);

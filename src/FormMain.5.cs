@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Data.OleDb;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace GenericManufacturingTest
 {
@@ -20,7 +25,7 @@ namespace GenericManufacturingTest
 
             // The serial number box is filled only in automatic mode, so in manual mode the
             // operator's entry is left as it is.
-            if ((workOrder != null) && ((int)workOrder.DeviceSpecification.SerialNumberMode == (int)BrateLor.WorkOrder.SerialNumberModeEnum.AUTOMATIC))
+            if ((workOrder != null) && ((int)workOrder.DeviceSpecification.SerialNumberMode == (int)BrateLor.DeviceSpecification.SerialNumberModesEnum.AUTO_INCREMENT))
             {
                 // Zero-padded to four digits, so device 7 becomes "0007". Larger numbers keep all
                 // their digits, so device 12345 becomes "12345".
@@ -259,6 +264,44 @@ namespace GenericManufacturingTest
                 }
             }
         }
+
+        private void clearResultsPaths()
+        {
+            textWorkOrderFolderPath.Text = "";
+            textBoxResultsFilePath.Text = "";
+            textBoxYieldFilePath.Text = "";
+            textBoxScreenshotFolderPath.Text = "";
+        }
+
+        private void setResultFolderPaths(string parentDirectoryPath, BrateLor.WorkOrder wo)
+        {
+            // Results are kept by part number, then by work order, with the screenshots inside.
+            string workOrderFolderPath = Path.Combine(parentDirectoryPath, wo.DeviceSpecification.PartNumber, wo.WorkOrderNumber);
+            string screenshotFolderPath = Path.Combine(workOrderFolderPath, "Screenshots");
+            Directory.CreateDirectory(screenshotFolderPath);
+            textWorkOrderFolderPath.Text = workOrderFolderPath;
+            textBoxScreenshotFolderPath.Text = screenshotFolderPath;
+        }
+
+        private string getResultFilePath(string folderPath, string date, string time, string partNumber, string specificationVersion)
+        {
+            return Path.Combine(folderPath, partNumber + " " + specificationVersion + " Results " + date + " " + time + ".txt");
+        }
+
+        private string getYieldFilePath(string folderPath, string date, string time, string partNumber, string specificationVersion)
+        {
+            return Path.Combine(folderPath, partNumber + " " + specificationVersion + " Yield " + date + " " + time + ".txt");
+        }
+
+        private string getScreenshotFilename(string folderPath, string specificationFilename, string serialNumber, TestResultStatusEnum result)
+        {
+            return Path.Combine(folderPath, specificationFilename + " SN " + serialNumber + " " + getStringFromTestResultStatus(result).ToUpper() + " " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".png");
+        }
+
+        private string getSerialNumberStringFromText(string text)
+        {
+            return text.Trim();
+        }
         #endregion
         
         #region Work Order and Device Specification UI
@@ -331,6 +374,143 @@ namespace GenericManufacturingTest
             // Clearing this flag means a test cannot run until a new specification is loaded.
             testStatusClearFlag(TestStatusEnum.DEVICE_SPECIFICATION_LOADED);
             updateStatusIndicators();
+        }
+
+        private void setSpecificationPath(string path)
+        {
+            textBoxSpecFileDirectory.Text = path;
+            // One specification file per part number.
+            comboBoxPartNumber.Items.Clear();
+            if (Directory.Exists(path))
+            {
+                foreach (string file in Directory.GetFiles(path, "*.xml").OrderBy(file => file))
+                {
+                    comboBoxPartNumber.Items.Add(new partNumberItem { Name = Path.GetFileNameWithoutExtension(file), Path = file });
+                }
+            }
+        }
+
+        private void comboBoxPartNumber_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            partNumberItem item = comboBoxPartNumber.SelectedItem as partNumberItem;
+            if (item == null)
+            {
+                return;
+            }
+
+            try
+            {
+                using (FileStream stream = File.OpenRead(item.Path))
+                {
+                    deviceSpecification = (BrateLor.DeviceSpecification)new XmlSerializer(typeof(BrateLor.DeviceSpecification)).Deserialize(stream);
+                }
+                deviceSpecification.Filename = Path.GetFileNameWithoutExtension(item.Path);
+            }
+            catch (Exception exception)
+            {
+                appendToTextBoxLog("ERROR: Device Specification Could Not Be Loaded: " + item.Name);
+                MessageBox.Show("The device specification could not be loaded." + "\n\n" + exception.Message + "\n\n" + exception.InnerException?.Message, Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clearDeviceSpecification();
+                return;
+            }
+            selectedDeviceSpecificationPath = item.Path;
+
+            // One row per field of the specification.
+            DataTable table = new DataTable();
+            table.Columns.Add("Name");
+            table.Columns.Add("Value");
+            foreach (PropertyInfo property in typeof(BrateLor.DeviceSpecification).GetProperties())
+            {
+                object value = property.GetValue(deviceSpecification);
+                table.Rows.Add(property.Name, (value is List<string> list) ? String.Join(", ", list) : Convert.ToString(value));
+            }
+            dataGridViewDeviceSpec.DataSource = table;
+            textBoxVnaConfigScpiCommands.Lines = deviceSpecification.VnaInitializationScpiCommandList.ToArray();
+            splitContainerDeviceSpec.Enabled = true;
+
+            checkBoxItar.Enabled = true;
+            checkBoxItar.Checked = deviceSpecification.IsItar;
+            checkBoxAutoPrintVnaScreenshots.Enabled = true;
+            checkBoxAutoPrintVnaScreenshots.Checked = deviceSpecification.IsAutoPrintVnaScreenshot;
+            checkBoxAutoSaveVnaScreenshots.Enabled = true;
+            checkBoxAutoSaveVnaScreenshots.Checked = deviceSpecification.IsAutoSaveVnaScreenshot;
+            checkBoxAutoIncrementDeviceSerialNumber.Enabled = true;
+            checkBoxAutoIncrementDeviceSerialNumber.Checked = (deviceSpecification.SerialNumberMode == BrateLor.DeviceSpecification.SerialNumberModesEnum.AUTO_INCREMENT);
+
+            testStatusSetFlag(TestStatusEnum.DEVICE_SPECIFICATION_LOADED);
+            updateStatusIndicators();
+            comboBoxPartNumber_TextChanged(sender, e);
+            appendToTextBoxLog("Device Specification Loaded: " + item.Name);
+        }
+
+        private void comboBoxPartNumber_Leave(object sender, EventArgs e)
+        {
+            // A typed part number counts only when it names a listed specification.
+            int index = comboBoxPartNumber.FindStringExact(comboBoxPartNumber.Text.Trim());
+            if (index >= 0)
+            {
+                comboBoxPartNumber.SelectedIndex = index;
+            }
+            else
+            {
+                clearDeviceSpecification();
+            }
+        }
+
+        private void comboBoxPartNumber_TextChanged(object sender, EventArgs e)
+        {
+            // A work order can be opened once it has a number, an operator and a specification.
+            buttonOpenWorkOrder.Enabled = (textBoxWorkOrderNumber.Text.Trim() != "") &&
+                                          (textBoxOperatorId.Text.Trim() != "") &&
+                                          testStatusHasFlag(TestStatusEnum.DEVICE_SPECIFICATION_LOADED) &&
+                                          !testStatusHasFlag(TestStatusEnum.WORK_ORDER_OPENED);
+        }
+
+        private void textBoxWorkOrder_TextChanged(object sender, EventArgs e)
+        {
+            comboBoxPartNumber_TextChanged(sender, e);
+        }
+
+        private void textBoxOperatorId_TextChanged(object sender, EventArgs e)
+        {
+            comboBoxPartNumber_TextChanged(sender, e);
+        }
+
+        private void textBoxWorkOrder_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // The work order number and the serial number name folders and files.
+            e.Handled = "\\/:*?\"<>|".IndexOf(e.KeyChar) >= 0;
+        }
+
+        private void textBoxSerialNumber_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBoxWorkOrder_KeyPress(sender, e);
+        }
+
+        private void textBoxWorkOrder_Validated(object sender, EventArgs e)
+        {
+            textBoxWorkOrderNumber.Text = textBoxWorkOrderNumber.Text.Trim();
+        }
+
+        private void textBoxOperatorId_Validated(object sender, EventArgs e)
+        {
+            textBoxOperatorId.Text = textBoxOperatorId.Text.Trim();
+        }
+
+        private void textBoxSerialNumber_Validated(object sender, EventArgs e)
+        {
+            textBoxSerialNumber.Text = textBoxSerialNumber.Text.Trim();
+        }
+
+        private void tabPageDeviceSpec_Enter(object sender, EventArgs e)
+        {
+            dataGridViewDeviceSpec.ClearSelection();
+        }
+
+        private void dataGridViewDeviceSpec_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            // The names keep their width; the values fill the rest.
+            dataGridViewDeviceSpec.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
         }
         #endregion
 
@@ -495,6 +675,132 @@ namespace GenericManufacturingTest
                     // Every log line gets a timestamp with milliseconds and AM/PM, and a trailing
                     // newline.
                     textBoxLog.AppendText(DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + ": " + s + Environment.NewLine);
+                }
+            }
+        }
+
+        private void enableSettingsUi(bool enabled)
+        {
+            groupBoxTestSettings.Enabled = enabled;
+            groupBoxDirectoriesSettings.Enabled = enabled;
+            groupBoxVnaNetworkSettings.Enabled = enabled;
+        }
+
+        private void textBoxIP_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !(char.IsDigit(e.KeyChar) || (e.KeyChar == '.') || char.IsControl(e.KeyChar));
+        }
+
+        private void textBoxPort_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
+        }
+
+        private void textBoxPort_Validated(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.portNumber = textBoxPort.Text;
+            Properties.Settings.Default.Save();
+        }
+
+        private void buttonDefaultTcpSettings_Click(object sender, EventArgs e)
+        {
+            textBoxIP.Text = getLocalIPAddress();
+            textBoxPort.Text = "5025";
+            textBoxPort_Validated(sender, e);
+        }
+
+        /// <summary>
+        /// Shows the folder dialog at the folder in the named setting; OK saves the chosen folder
+        /// there.
+        /// </summary>
+        private bool browseDirectorySetting(FolderBrowserDialog folderBrowserDialog, string settingName)
+        {
+            folderBrowserDialog.SelectedPath = (string)Properties.Settings.Default[settingName];
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
+            Properties.Settings.Default[settingName] = folderBrowserDialog.SelectedPath;
+            Properties.Settings.Default.Save();
+            return true;
+        }
+
+        private void buttonBrowseSpecFileDirectory_Click(object sender, EventArgs e)
+        {
+            if (browseDirectorySetting(folderBrowserDialogSpecFileDirectory, "specificationFileDirectoryPath"))
+            {
+                setSpecificationPath(Properties.Settings.Default.specificationFileDirectoryPath);
+            }
+        }
+
+        private void buttonBrowseCalibrationPhotosDirectory_Click(object sender, EventArgs e)
+        {
+            if (browseDirectorySetting(folderBrowserDialogCalPhotosDirectory, "calibrationPhotosDirectoryPath"))
+            {
+                textBoxCalibrationPhotosDirectory.Text = Properties.Settings.Default.calibrationPhotosDirectoryPath;
+            }
+        }
+
+        private void buttonBrowseResultsParentDirectory_Click(object sender, EventArgs e)
+        {
+            if (browseDirectorySetting(folderBrowserDialogResultsParentDirectory, "resultsParentDirectoryPath"))
+            {
+                textBoxResultsParentDirectory.Text = Properties.Settings.Default.resultsParentDirectoryPath;
+            }
+        }
+
+        private void buttonBrowseItarResultsParentDirectory_Click(object sender, EventArgs e)
+        {
+            if (browseDirectorySetting(folderBrowserDialogItarResultsParentDirectory, "itarResultsParentDirectoryPath"))
+            {
+                textBoxItarResultsParentDirectory.Text = Properties.Settings.Default.itarResultsParentDirectoryPath;
+            }
+        }
+
+        private void buttonOpenWorkOrderFolder_Click(object sender, EventArgs e)
+        {
+            openFolder(textWorkOrderFolderPath.Text);
+        }
+
+        private void buttonOpenScreenshotFolder_Click(object sender, EventArgs e)
+        {
+            openFolder(textBoxScreenshotFolderPath.Text);
+        }
+
+        /// <summary>
+        /// Opens the folder in the desktop's file browser.
+        /// </summary>
+        private void openFolder(string path)
+        {
+            if (!String.IsNullOrEmpty(path) && Directory.Exists(path))
+            {
+                try
+                {
+                    Process.Start(path);
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show("The folder could not be opened." + "\n\n" + path + "\n\n" + e.Message, Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void buttonClearLog_Click(object sender, EventArgs e)
+        {
+            textBoxLog.Clear();
+        }
+
+        private void buttonSaveLog_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialogLog.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    File.WriteAllText(saveFileDialogLog.FileName, textBoxLog.Text);
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show("The log could not be saved." + "\n\n" + exception.Message, Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

@@ -81,6 +81,47 @@ namespace GenericManufacturingTest
       }
     }
 
+    private void toolStripDropDownButtonSettings_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs args)
+    {
+      if (args.ClickedItem.Name == "toolStripMenuItemWorkOrderDirectory")
+      {
+        this.openFolder(this.textWorkOrderFolderPath.Text);
+      }
+      else if (args.ClickedItem.Name == "toolStripMenuItemScreenshotDirectory")
+      {
+        this.openFolder(this.textBoxScreenshotFolderPath.Text);
+      }
+      else if (args.ClickedItem.Name == "toolStripMenuItemHideVnaSoftware" || args.ClickedItem.Name == "toolStripMenuItemShowVnaSoftware")
+      {
+        bool isShow = (args.ClickedItem.Name == "toolStripMenuItemShowVnaSoftware");
+        try
+        {
+          Program.vna.app.Visible = isShow;
+        }
+        catch (System.Runtime.InteropServices.COMException e)
+        {
+          this.ShowMessageBoxForComException(e);
+
+          return;
+        }
+        // Only the item that changes the analyzer's window back is offered.
+        this.toolStripMenuItemHideVnaSoftware.Visible = isShow;
+        this.toolStripMenuItemShowVnaSoftware.Visible = !isShow;
+      }
+      else if (args.ClickedItem.Name == "toolStripMenuItemAdvanced")
+      {
+        this.toolStripMenuItemAdvanced.Checked = !this.toolStripMenuItemAdvanced.Checked;
+        if (this.toolStripMenuItemAdvanced.Checked)
+        {
+          this.showTabs();
+        }
+        else
+        {
+          this.hideTabs();
+        }
+      }
+    }
+
     public void PrintImage(object o, PrintPageEventArgs e)
     {
       // The image is drawn at its pixel size from the page origin, so a wide window can be
