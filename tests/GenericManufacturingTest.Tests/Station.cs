@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -34,6 +35,14 @@ namespace GenericManufacturingTest.Tests
                 {
                     failure = e;
                 }
+                finally
+                {
+                    // A failed test leaves no window behind for the next one.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        form.Dispose();
+                    }
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -54,6 +63,97 @@ namespace GenericManufacturingTest.Tests
             form.Show();
             form.Call("readyTimer_Tick", null, EventArgs.Empty);
             return form;
+        }
+
+        /// <summary>
+        /// The port the stand-in's SCPI socket listens on.
+        /// </summary>
+        public static readonly string ScpiPort = Environment.GetEnvironmentVariable("VNA_STANDIN_PORT") ?? "5025";
+
+        public static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "gmt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// Writes a specification file for the part number into the folder, with its state file
+        /// when stateLines is given; fields overrides the defaults by element name.
+        /// </summary>
+        public static void WriteSpecification(string folder, string partNumber, string[] stateLines, params string[] fields)
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>
+            {
+                { "PartNumber", partNumber },
+                { "SpecificationVersion", "v2.1" },
+                { "InternalProductName", "Test Filter" },
+                { "PortType", "SMA" },
+                { "CalibrationType", "NONE" },
+                { "StateFileName", stateLines != null ? partNumber + ".sta" : "" },
+                { "VnaInitializationScpiCommandList", "<string>*IDN?</string><string>:CALC1:TRAC1:MARK2:X 5E7</string>" },
+                { "SerialNumberMode", "AUTO_INCREMENT" },
+            };
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                values[fields[i]] = fields[i + 1];
+            }
+            File.WriteAllText(Path.Combine(folder, partNumber + ".xml"),
+                "<DeviceSpecification>" + String.Concat(values.Select(v => "<" + v.Key + ">" + v.Value + "</" + v.Key + ">")) + "</DeviceSpecification>");
+            if (stateLines != null)
+            {
+                File.WriteAllLines(Path.Combine(folder, partNumber + ".sta"), stateLines);
+            }
+        }
+
+        /// <summary>
+        /// Starts the program with its folders set as the operator leaves them, and the VNA network
+        /// settings pointing at the stand-in.
+        /// </summary>
+        public static FormMain StartWithFolders(string specificationFolder, string resultsFolder)
+        {
+            Properties.Settings.Default.specificationFileDirectoryPath = specificationFolder;
+            Properties.Settings.Default.resultsParentDirectoryPath = resultsFolder;
+            Properties.Settings.Default.itarResultsParentDirectoryPath = Path.Combine(resultsFolder, "ITAR");
+            Properties.Settings.Default.calibrationPhotosDirectoryPath = specificationFolder;
+            FormMain form = Start();
+            form.Get<TextBox>("textBoxIP").Text = "127.0.0.1";
+            form.Get<TextBox>("textBoxPort").Text = ScpiPort;
+            return form;
+        }
+
+        /// <summary>
+        /// Types the work order and operator, picks the part number and clicks Open Work Order,
+        /// answering the work order dialog with OK; returns what the dialogs showed.
+        /// </summary>
+        public static List<string> OpenWorkOrder(FormMain form, string partNumber, string workOrderNumber = "WO-1")
+        {
+            form.Get<TextBox>("textBoxWorkOrderNumber").Text = workOrderNumber;
+            form.Get<TextBox>("textBoxOperatorId").Text = "Operator 7";
+            ComboBox partNumbers = form.Get<ComboBox>("comboBoxPartNumber");
+            partNumbers.SelectedIndex = partNumbers.FindStringExact(partNumber);
+            // The work order dialog gets OK; up to two error message boxes after it are answered OK.
+            List<string> shown = Answer(dialog => ((Button)dialog.Controls.Find("buttonOk", true)[0]).PerformClick(), Reply(DialogResult.OK), Reply(DialogResult.OK));
+            form.Press("buttonOpenWorkOrder");
+            return shown;
+        }
+
+        public static string Log(this FormMain form)
+        {
+            return form.Get<TextBox>("textBoxLog").Text;
+        }
+
+        /// <summary>
+        /// Lets the message loop run until the condition holds (at most five seconds).
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         public static T Get<T>(this object target, string name)
@@ -78,17 +178,21 @@ namespace GenericManufacturingTest.Tests
             }
         }
 
-        public static void Click(this Form form, string buttonName)
+        public static void Press(this Form form, string buttonName)
         {
             form.Get<Button>(buttonName).PerformClick();
         }
 
+        private static System.Windows.Forms.Timer answering;
+
         /// <summary>
         /// Answers the modal dialogs that open from now on, one answer each, in order, and records
-        /// the text each showed (a message box's message, another form's title).
+        /// the text each showed (a message box's message, another form's title). Answers left
+        /// over are dropped at the next call.
         /// </summary>
         public static List<string> Answer(params Action<Form>[] answers)
         {
+            answering?.Stop();
             List<string> shown = new List<string>();
             Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
             HashSet<Form> answered = new HashSet<Form>();
@@ -111,6 +215,7 @@ namespace GenericManufacturingTest.Tests
                 answer(dialog);
             };
             timer.Start();
+            answering = timer;
             return shown;
         }
 
