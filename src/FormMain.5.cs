@@ -780,7 +780,7 @@ namespace GenericManufacturingTest
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show("The folder could not be opened." + "\n\n" + path + "\n\n" + e.Message, Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("The folder could not be opened in the desktop's file browser." + "\n\n" + path + "\n\n" + e.Message, Program.programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
