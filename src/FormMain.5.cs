@@ -374,6 +374,7 @@ namespace GenericManufacturingTest
             // Clearing this flag means a test cannot run until a new specification is loaded.
             testStatusClearFlag(TestStatusEnum.DEVICE_SPECIFICATION_LOADED);
             updateStatusIndicators();
+            comboBoxPartNumber_TextChanged(null, EventArgs.Empty);
         }
 
         private void setSpecificationPath(string path)
