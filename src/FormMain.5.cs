@@ -441,7 +441,6 @@ namespace GenericManufacturingTest
             testStatusSetFlag(TestStatusEnum.DEVICE_SPECIFICATION_LOADED);
             updateStatusIndicators();
             comboBoxPartNumber_TextChanged(sender, e);
-            appendToTextBoxLog("Device Specification Loaded: " + item.Name);
         }
 
         private void comboBoxPartNumber_Leave(object sender, EventArgs e)
