@@ -28,15 +28,7 @@ namespace GenericManufacturingTest.Tests
             {
                 photo.Save(Path.Combine(specifications, "p1open.jpg"), ImageFormat.Jpeg);
             }
-            FormMain form = Station.StartWithFolders(specifications, results);
-            if (family != VnaFamilyEnum.S2)
-            {
-                form.Close();
-                form = Station.Start(family);
-                form.Get<TextBox>("textBoxIP").Text = "127.0.0.1";
-                form.Get<TextBox>("textBoxPort").Text = Station.ScpiPort;
-            }
-            return form;
+            return Station.StartWithFolders(specifications, results, family);
         }
 
         private static void open(FormMain form, string partNumber, string workOrderNumber)

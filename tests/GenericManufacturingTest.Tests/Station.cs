@@ -110,15 +110,28 @@ namespace GenericManufacturingTest.Tests
         /// Starts the program with its folders set as the operator leaves them, and the VNA network
         /// settings pointing at the stand-in.
         /// </summary>
-        public static FormMain StartWithFolders(string specificationFolder, string resultsFolder)
+        public static FormMain StartWithFolders(string specificationFolder, string resultsFolder, VnaFamilyEnum family = VnaFamilyEnum.S2)
         {
             Properties.Settings.Default.specificationFileDirectoryPath = specificationFolder;
             Properties.Settings.Default.resultsParentDirectoryPath = resultsFolder;
             Properties.Settings.Default.itarResultsParentDirectoryPath = Path.Combine(resultsFolder, "ITAR");
             Properties.Settings.Default.calibrationPhotosDirectoryPath = specificationFolder;
-            FormMain form = Start();
+            FormMain form = Start(family);
             form.Get<TextBox>("textBoxIP").Text = "127.0.0.1";
             form.Get<TextBox>("textBoxPort").Text = ScpiPort;
+            return form;
+        }
+
+        /// <summary>
+        /// Starts the program on a new specification folder holding the part number's
+        /// specification, and opens a work order on it.
+        /// </summary>
+        public static FormMain StartWithWorkOrder(string partNumber, string[] stateLines, params string[] fields)
+        {
+            string specifications = NewFolder();
+            WriteSpecification(specifications, partNumber, stateLines, fields);
+            FormMain form = StartWithFolders(specifications, NewFolder());
+            OpenWorkOrder(form, partNumber);
             return form;
         }
 

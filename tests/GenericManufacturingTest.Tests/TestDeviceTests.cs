@@ -51,11 +51,7 @@ namespace GenericManufacturingTest.Tests
         /// </summary>
         private static FormMain open(params string[] fields)
         {
-            string specifications = Station.NewFolder();
-            Station.WriteSpecification(specifications, "PN-9", stateLines,
-                new[] { "VnaInitializationScpiCommandList", "" }.Concat(fields).ToArray());
-            FormMain form = Station.StartWithFolders(specifications, Station.NewFolder());
-            Station.OpenWorkOrder(form, "PN-9");
+            FormMain form = Station.StartWithWorkOrder("PN-9", stateLines, new[] { "VnaInitializationScpiCommandList", "" }.Concat(fields).ToArray());
             Assert.True(form.Get<Button>("buttonTestDevice").Enabled);
             return form;
         }

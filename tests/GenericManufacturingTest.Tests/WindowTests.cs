@@ -42,11 +42,8 @@ namespace GenericManufacturingTest.Tests
 
         private static FormMain startWithWorkOrder(string partNumber, out string results)
         {
-            string specifications = Station.NewFolder();
-            results = Station.NewFolder();
-            Station.WriteSpecification(specifications, partNumber, null);
-            FormMain form = Station.StartWithFolders(specifications, results);
-            Station.OpenWorkOrder(form, partNumber);
+            FormMain form = Station.StartWithWorkOrder(partNumber, null);
+            results = Properties.Settings.Default.resultsParentDirectoryPath;
             return form;
         }
 
