@@ -122,11 +122,12 @@ namespace GenericManufacturingTest
                     foreach (string calibrationKitName in WorkOrder.DeviceSpecification.CalibrationKitList)
                     {
                         // This is a case-sensitive substring match, so "85052" also matches a
-                        // label such as "85052D". A kit that matches two names is added twice, and
+                        // label such as "85052D". A kit that matches two names is added once, and
                         // if nothing matches, the combo box is empty.
                         if (calibrationKitItem.Label.Contains(calibrationKitName))
                         {
                             calibrationKitListFiltered.Add(calibrationKitItem);
+                            break;
                         }
                     }
                 }

@@ -55,8 +55,8 @@ namespace GenericManufacturingTest
                 // trigger a single sweep
                 _ = Program.vna.app.SCPI.TRIGger.SEQuence.Single;
 
-                // A pass is assumed here and only cleared by a failed limit test on any trace. One
-                // failing trace therefore fails the whole device.
+                // A pass is assumed here and only cleared by a failed limit test on any trace, or by
+                // an analyzer error. One failing trace therefore fails the whole device.
                 isPass = true;
 
                 // read trace count of the channel
@@ -187,12 +187,12 @@ namespace GenericManufacturingTest
                                 }
                             }
                         }
-                        else
+                        if (measDataInLimits.Count == 0)
                         {
-                            // no trace limits
+                            // no trace limits, or none that take a sweep point
                             for (int ll = 0; ll < measDataXAxis.Length; ll++)
                             {
-                                // With limits off, every sweep point counts toward the statistics,
+                                // Then every sweep point counts toward the statistics,
                                 // again taking the even entries of the interleaved data.
                                 measDataInLimits.Add(measDataYAxis[2 * ll]);
                             }
@@ -293,7 +293,17 @@ namespace GenericManufacturingTest
             }
             catch (COMException comFaultVna)
             {
+                isPass = false;
                 ShowMessageBoxForComException(comFaultVna);
+                try
+                {
+                    // set vna back to internal trigger and continuous
+                    Program.vna.app.SCPI.TRIGger.SEQuence.Source = "INTernal";
+                    Program.vna.app.SCPI.INITiate.CONTinuous = true;
+                }
+                catch (COMException)
+                {
+                }
             }
 
 

@@ -17,6 +17,7 @@ namespace GenericManufacturingTest
         pd.PrintPage += new PrintPageEventHandler(this.PrintImage);
         // The bitmap is sized to the whole window, frame included, and is kept in a field so
         // PrintImage can draw it when the print job requests the page.
+        this.screenImage?.Dispose();
         this.screenImage = new Bitmap(this.Width, this.Height);
 
         this.DrawToBitmap(this.screenImage, new Rectangle(0, 0, this.screenImage.Width, this.screenImage.Height));

@@ -493,10 +493,11 @@ namespace GenericManufacturingTest
         }
 
         /// <summary>
-        /// A new Font is built on every call. The old one is replaced without being disposed.
+        /// A new Font is built on every call, and the one it replaces is disposed.
         /// </summary>
         private void updateTestResultStatusIndicator()
         {
+            Font previousFont = labelPassFailResult.Font;
             switch (testResultStatus)
             {
                 // default shares the INITIALIZED branch, so any unlisted status shows as blank
@@ -530,6 +531,7 @@ namespace GenericManufacturingTest
                     panelLogo.BackColor = System.Drawing.Color.Red;
                     break;
             }
+            previousFont.Dispose();
             labelPassFailResult.Text = getStringFromTestResultStatus(testResultStatus).ToUpper();
         }
 

@@ -204,6 +204,44 @@ namespace GenericManufacturingTest.Tests
         }
 
         [Fact]
+        public void AnAnalyzerErrorDuringTheMeasurementFailsTheDevice()
+        {
+            withDut(passing, dut =>
+            {
+                // Trace 1 has only marker 2, so reading marker 1 fails after the limit test passed.
+                string[] lines = stateLines.Select(l => l.Replace("TRAC1:MARK1", "TRAC1:MARK2")).ToArray();
+                FormMain form = Station.StartWithWorkOrder("PN-9", lines, "VnaInitializationScpiCommandList", "");
+
+                var shown = Station.Answer(Station.Reply(DialogResult.OK), Station.Reply(DialogResult.No));
+                form.Press("buttonTestDevice");
+
+                Assert.Contains("Marker 1 is off", shown[0]);
+                Assert.Equal("The Device failed. Do you want to retest?", shown[1]);
+                Assert.Equal("FAIL", text(form, "labelPassFailResult"));
+                Assert.Equal("Failed: 1", text(form, "labelTestsFailed"));
+                Assert.Equal(new[] { "0001", "First Time Test", "Fail" }, results(form).Last().Split('\t').Skip(10).Take(3));
+            });
+        }
+
+        [Fact]
+        public void ALimitTableWithNoSegmentsTakesTheWholeTraceIntoTheFigures()
+        {
+            withDut(passing, dut =>
+            {
+                string[] lines = stateLines.Select(l => l.StartsWith(":CALC1:TRAC2:LIM:DATA") ? ":CALC1:TRAC2:LIM:DATA 0" : l).ToArray();
+                FormMain form = Station.StartWithWorkOrder("PN-9", lines, "VnaInitializationScpiCommandList", "");
+
+                form.Press("buttonTestDevice");
+
+                string[] file = results(form);
+                Dictionary<string, string> value = file[0].Split('\t').Zip(file[1].Split('\t'), (h, v) => new { h, v }).ToDictionary(c => c.h, c => c.v);
+                Assert.Equal("-0.50000000", value["Tr2 S21 Max"]);
+                Assert.Equal("-1.50000000", value["Tr2 S21 Min"]);
+                Assert.Equal("PASS", text(form, "labelPassFailResult"));
+            });
+        }
+
+        [Fact]
         public void AutoSaveAndAutoPrintTakeTheAnalyzersScreenshot()
         {
             withDut(failing, dut =>
