@@ -47,11 +47,11 @@ namespace GenericManufacturingTest.Tests
 
         /// <summary>
         /// A started program with a work order open on a specification (calibration NONE, no SCPI
-        /// commands) for stateLines; fields override the specification's defaults.
+        /// commands) for the state file's lines; fields override the specification's defaults.
         /// </summary>
-        private static FormMain open(params string[] fields)
+        private static FormMain open(string[] lines, params string[] fields)
         {
-            FormMain form = Station.StartWithWorkOrder("PN-9", stateLines, new[] { "VnaInitializationScpiCommandList", "" }.Concat(fields).ToArray());
+            FormMain form = Station.StartWithWorkOrder("PN-9", lines, new[] { "VnaInitializationScpiCommandList", "" }.Concat(fields).ToArray());
             Assert.True(form.Get<Button>("buttonTestDevice").Enabled);
             return form;
         }
@@ -76,7 +76,7 @@ namespace GenericManufacturingTest.Tests
         {
             withDut(passing, dut =>
             {
-                FormMain form = open();
+                FormMain form = open(stateLines);
                 int sweeps = count("TRIG:SING");
 
                 form.Press("buttonTestDevice");
@@ -113,7 +113,7 @@ namespace GenericManufacturingTest.Tests
             withDut(failing, dut =>
             {
                 // Manual serial numbers: the operator's entry stays from test to test.
-                FormMain form = open("SerialNumberMode", "MANUAL");
+                FormMain form = open(stateLines, "SerialNumberMode", "MANUAL");
                 TextBox serialNumber = form.Get<TextBox>("textBoxSerialNumber");
                 Assert.False(serialNumber.ReadOnly);
                 serialNumber.Text = "A-17";
@@ -166,7 +166,7 @@ namespace GenericManufacturingTest.Tests
         {
             withDut(passing, dut =>
             {
-                FormMain form = open("IsSaveFullTraceData", "true");
+                FormMain form = open(stateLines, "IsSaveFullTraceData", "true");
 
                 form.Press("buttonTestDevice");
 
@@ -210,7 +210,7 @@ namespace GenericManufacturingTest.Tests
             {
                 // Trace 1 has only marker 2, so reading marker 1 fails after the limit test passed.
                 string[] lines = stateLines.Select(l => l.Replace("TRAC1:MARK1", "TRAC1:MARK2")).ToArray();
-                FormMain form = Station.StartWithWorkOrder("PN-9", lines, "VnaInitializationScpiCommandList", "");
+                FormMain form = open(lines);
 
                 var shown = Station.Answer(Station.Reply(DialogResult.OK), Station.Reply(DialogResult.No));
                 form.Press("buttonTestDevice");
@@ -229,7 +229,7 @@ namespace GenericManufacturingTest.Tests
             withDut(passing, dut =>
             {
                 string[] lines = stateLines.Select(l => l.StartsWith(":CALC1:TRAC2:LIM:DATA") ? ":CALC1:TRAC2:LIM:DATA 0" : l).ToArray();
-                FormMain form = Station.StartWithWorkOrder("PN-9", lines, "VnaInitializationScpiCommandList", "");
+                FormMain form = open(lines);
 
                 form.Press("buttonTestDevice");
 
@@ -246,7 +246,7 @@ namespace GenericManufacturingTest.Tests
         {
             withDut(failing, dut =>
             {
-                FormMain form = open("IsAutoSaveVnaScreenshot", "true", "IsAutoPrintVnaScreenshot", "true");
+                FormMain form = open(stateLines, "IsAutoSaveVnaScreenshot", "true", "IsAutoPrintVnaScreenshot", "true");
                 dynamic app = Program.vna.app;
                 string title = app.SCPI.DISPlay.WINDow[1].TITLe.DATA;
                 int prints = app.PrintCount;
