@@ -1,7 +1,6 @@
 using BrateLor;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Drawing.Drawing2D;
 
 namespace GenericManufacturingTest {
     public partial class FormCalibrate : System.Windows.Forms.Form {

@@ -1,11 +1,4 @@
-using Microsoft.CSharp.RuntimeBinder;
-using System;
 using System.Collections.Generic;
-using System.IO.Ports;
-using System.IO;
-using System.Linq;
-using System.Net.Configuration;
-using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace GenericManufacturingTest

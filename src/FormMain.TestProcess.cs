@@ -2,7 +2,6 @@ using BrateLor;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Printing;
 
 namespace GenericManufacturingTest
 {

@@ -1,8 +1,5 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
-using System.Reflection.Emit;
-using Microsoft.CSharp;
 
 namespace GenericManufacturingTest
 {

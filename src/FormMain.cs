@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.IO;
 using System.Reflection;
 
 using GenericManufacturingTest.Properties; // Our default application settings.
