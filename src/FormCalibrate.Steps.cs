@@ -81,7 +81,7 @@ namespace GenericManufacturingTest
         /// memory so it is not locked while shown; no name, no file or an unreadable one shows the
         /// placeholder instead.
         /// </summary>
-        private void loadCalibrationmageFromFilename(string name)
+        private void loadCalibrationImageFromFilename(string name)
         {
             pictureBoxCalibrationImage.BackgroundImage = GenericManufacturingTest.Properties.Resources.Info;
             try
@@ -148,37 +148,37 @@ namespace GenericManufacturingTest
             switch (calibrationStep)
             {
                 case calibrationStepEnum.PORT_1_OPEN:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Open);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Open);
                     labelCalibrationInstructionLine1.Text = "OPEN to Port 1";
                     break;
                 case calibrationStepEnum.PORT_1_SHORT:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Short);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Short);
                     labelCalibrationInstructionLine1.Text = "SHORT to Port 1";
                     break;
                 case calibrationStepEnum.PORT_1_LOAD:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Load);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1_Load);
                     labelCalibrationInstructionLine1.Text = "LOAD to Port 1";
                     break;
                 case calibrationStepEnum.PORT_1_TO_2_THRU:
                 // Both thru kinds use the port 1 to port 2 photo and wording.
                 case calibrationStepEnum.FULL_2_PORT_THRU:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1to2_Thru);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port1to2_Thru);
                     labelCalibrationInstructionLine1.Text = "THRU from Port 1 to Port 2";
                     break;
                 case calibrationStepEnum.PORT_2_OPEN:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Open);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Open);
                     labelCalibrationInstructionLine1.Text = "OPEN to Port 2";
                     break;
                 case calibrationStepEnum.PORT_2_SHORT:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Short);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Short);
                     labelCalibrationInstructionLine1.Text = "SHORT to Port 2";
                     break;
                 case calibrationStepEnum.PORT_2_LOAD:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Load);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2_Load);
                     labelCalibrationInstructionLine1.Text = "LOAD to Port 2";
                     break;
                 case calibrationStepEnum.PORT_2_TO_1_THRU:
-                    loadCalibrationmageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2to1_Thru);
+                    loadCalibrationImageFromFilename(WorkOrder.DeviceSpecification.Photo_Port2to1_Thru);
                     labelCalibrationInstructionLine1.Text = "THRU from Port 2 to Port 1";
                     break;
                 case calibrationStepEnum.SAVE:

@@ -13,7 +13,7 @@ namespace GenericManufacturingTest
         /// </summary>
         private bool configureVna()
         {
-            bool flag = true;
+            bool isConfigured = true;
             if (deviceSpecification is object)
             {
                 try
@@ -52,12 +52,12 @@ namespace GenericManufacturingTest
                     {
                         appendToTextBoxLog("ERROR: State File Could Not Be Loaded");
                         ShowMessageBoxForComException(comException);
-                        flag = false;
+                        isConfigured = false;
                     }
                 }
                 // The commands are skipped once the state file has failed, so they are never
                 // applied on top of a setup that did not load.
-                if (flag && deviceSpecification.VnaInitializationScpiCommandList is object && deviceSpecification.VnaInitializationScpiCommandList.Count > 0)
+                if (isConfigured && deviceSpecification.VnaInitializationScpiCommandList is object && deviceSpecification.VnaInitializationScpiCommandList.Count > 0)
                 {
                     if (connectTcp())
                     {
@@ -77,16 +77,16 @@ namespace GenericManufacturingTest
                     else
                     {
                         appendToTextBoxLog("ERROR: Could Not Connect to the VNA thru TCP");
-                        flag = false;
+                        isConfigured = false;
                     }
                 }
             }
             else
             {
                 // Without a specification nothing is sent and configuration fails.
-                flag = false;
+                isConfigured = false;
             }
-            if (flag)
+            if (isConfigured)
             {
                 testStatusSetFlag(TestStatusEnum.VNA_CONFIGURED);
                 appendToTextBoxLog("VNA Configured");
@@ -121,7 +121,7 @@ namespace GenericManufacturingTest
             // Update the UI.
             updateUi();
             // Return the status flag.
-            return flag;
+            return isConfigured;
         }
 
         /// <summary>
@@ -133,9 +133,9 @@ namespace GenericManufacturingTest
             HashSet<double> seen = new HashSet<double>();
             int index = 0;
 
-            foreach (double data1 in data)
+            foreach (double value in data)
             {
-                if (seen.Contains(data1))
+                if (seen.Contains(value))
                 {
                     // The index is the position of the second occurrence, e.g. {1.0, 2.0, 1.0}
                     // returns 2.
@@ -143,7 +143,7 @@ namespace GenericManufacturingTest
                 }
                 else
                 {
-                    seen.Add(data1);
+                    seen.Add(value);
                     index++;
                 }
             }

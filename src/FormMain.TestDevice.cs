@@ -126,12 +126,12 @@ namespace GenericManufacturingTest
                             {
                                 // The first element of the limit data is the number of segments,
                                 // followed by five values per segment.
-                                int linePairCount = (int)limData[0];
+                                int segmentCount = (int)limData[0];
 
                                 // x axis values inside the limit lines
                                 List<double> measDataXInLimits = new List<double>();
 
-                                for (int ii = 1; ii < linePairCount + 1; ii++)
+                                for (int ii = 1; ii < segmentCount + 1; ii++)
                                 {
                                     // Segment ii starts at index 5*ii-3 and stops at 5*ii-2. For
                                     // example, segment 1 reads indices 2 and 3, and segment 2

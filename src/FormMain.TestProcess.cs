@@ -160,13 +160,13 @@ namespace GenericManufacturingTest
             }
 
             // Test Device....
-            bool isItPassed = testDevice(false);
+            bool isPassed = testDevice(false);
             // A pass on the first attempt is recorded as a first test. A failure defers all
             // counting to the retest prompt.
-            if (isItPassed)
+            if (isPassed)
             {
                 // Update Stats
-                updateTestStatistics(isItPassed, false);
+                updateTestStatistics(isPassed, false);
 
                 // Next Device 
                 nextDevice();
@@ -188,15 +188,15 @@ namespace GenericManufacturingTest
             if (MessageBox.Show("The Device failed. Do you want to retest?", Program.programName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Re-Test
-                bool isRetest = testDevice(true);
+                bool isRetestPassed = testDevice(true);
                 // Set only after a retest has run, so a device that fails and is then declined
                 // with no retest is counted as a first-test failure, not a retest failure.
                 hasDeviceBeenTested = true;
 
-                if (isRetest)
+                if (isRetestPassed)
                 {
                     // Update Stats
-                    updateTestStatistics(isRetest, hasDeviceBeenTested);
+                    updateTestStatistics(isRetestPassed, hasDeviceBeenTested);
 
                     // Next Device 
                     nextDevice();
