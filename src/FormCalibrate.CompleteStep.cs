@@ -83,7 +83,7 @@ namespace GenericManufacturingTest
                     case calibrationStepEnum.SAVE:
                         // Reading SAVE applies the collected calibration; the returned object is
                         // not inspected.
-                        object saveResult = Program.vna.app.SCPI.
+                        _ = Program.vna.app.SCPI.
                             SENSe[channel].CORRection.COLLect.SAVE;
                         // When this is not the last step, the next calibration method is set up
                         // here so the following steps acquire into it.

@@ -20,7 +20,7 @@ namespace GenericManufacturingTest
                 // Reading CLEar makes the instrument drop the calibration collected so far; any
                 // error is swallowed so a missing or disconnected analyzer never stops the form
                 // from closing.
-                var clear = Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.CLEar;
+                _ = Program.vna.app.SCPI.SENSe[channel].CORRection.COLLect.CLEar;
             }
             catch
             {
@@ -104,11 +104,11 @@ namespace GenericManufacturingTest
         {
             switch (tabControl.SelectedIndex)
             {
-                case 0:
+                case page1Index:
                 default:
                     comboBoxPage1_CalKit.Focus();
                     break;
-                case 1:
+                case page2Index:
                     buttonPage2_Next.Focus();
                     break;
             }

@@ -14,7 +14,7 @@ namespace GenericManufacturingTest
         private bool configureVna()
         {
             bool isConfigured = true;
-            if (deviceSpecification is object)
+            if (deviceSpecification != null)
             {
                 try
                 {
@@ -57,7 +57,7 @@ namespace GenericManufacturingTest
                 }
                 // The commands are skipped once the state file has failed, so they are never
                 // applied on top of a setup that did not load.
-                if (isConfigured && deviceSpecification.VnaInitializationScpiCommandList is object && deviceSpecification.VnaInitializationScpiCommandList.Count > 0)
+                if (isConfigured && deviceSpecification.VnaInitializationScpiCommandList != null && deviceSpecification.VnaInitializationScpiCommandList.Count > 0)
                 {
                     if (connectTcp())
                     {

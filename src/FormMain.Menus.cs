@@ -69,7 +69,7 @@ namespace GenericManufacturingTest
         try
         {
           // Only reading this property triggers the analyzer's own print; the value is never used.
-          dynamic dynImmediate = Program.vna.app.SCPI.HCOPy.IMMediate;
+          _ = Program.vna.app.SCPI.HCOPy.IMMediate;
         }
         catch (System.Runtime.InteropServices.COMException e)
         {

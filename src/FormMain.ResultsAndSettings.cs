@@ -23,7 +23,7 @@ namespace GenericManufacturingTest
 
             // The serial number box is filled only in automatic mode, so in manual mode the
             // operator's entry is left as it is.
-            if ((workOrder != null) && ((int)workOrder.DeviceSpecification.SerialNumberMode == (int)BrateLor.DeviceSpecification.SerialNumberModesEnum.AUTO_INCREMENT))
+            if ((workOrder != null) && (workOrder.DeviceSpecification.SerialNumberMode == BrateLor.DeviceSpecification.SerialNumberModesEnum.AUTO_INCREMENT))
             {
                 // Zero-padded to four digits, so device 7 becomes "0007". Larger numbers keep all
                 // their digits, so device 12345 becomes "12345".
@@ -42,7 +42,7 @@ namespace GenericManufacturingTest
         #region Internal Functions
         private int findIndexOfClosestValue(double[] array, double value)
         {
-            double minValue = (double)0.0;
+            double minValue = 0.0;
             int foundIndex = -1;
 
             for(int i = 0; i < array.Length; i++)
@@ -60,7 +60,7 @@ namespace GenericManufacturingTest
                     foundIndex = i;
 
                     // Found exact value.
-                    if(minValue == (double)0.0)
+                    if(minValue == 0.0)
                     {
                         break;
                     }
@@ -309,7 +309,7 @@ namespace GenericManufacturingTest
             {
                 // Reading this property issues the command that returns the VNA to local control.
                 // The value itself is not used.
-                dynamic local = Program.vna.app.SCPI.SYSTem.LOCal;
+                _ = Program.vna.app.SCPI.SYSTem.LOCal;
                 appendToTextBoxLog("Set VNA to Local Operation");
 
                 // Set the title of the first VNA window.
@@ -559,7 +559,7 @@ namespace GenericManufacturingTest
                 // Rounded to the nearest whole percent: 2 passed out of 3 tested is 66.67, shown
                 // as 67. Since passed never exceeds tested, the result stays within 0 to 100,
                 // which the progress bar requires.
-                percentPassed = (int)Math.Round((((double)passed) / ((double)tested)) * 100.0f);
+                percentPassed = (int)Math.Round(((double)passed / tested) * 100.0);
             }
 
             return percentPassed;
