@@ -47,7 +47,7 @@ namespace GenericManufacturingTest
         private TestStatusEnum testStatus;
 
         /// <summary>
-        /// Set elsewhere. The constructor never assigns it, so it stays null until then.
+        /// Made by connectTcp. The constructor never assigns it, so it stays null until then.
         /// </summary>
         private AsyncTcpClient asyncTcpClient;
 
@@ -88,7 +88,7 @@ namespace GenericManufacturingTest
         // Misc vars.
         private Bitmap screenImage;
         /// <summary>
-        /// Appears to be the VNA measurement channel index, which starts at 1.
+        /// The VNA measurement channel index, which starts at 1.
         /// </summary>
         private int channel = 1;
 
